@@ -1,0 +1,13 @@
+#region Using Directives
+
+
+#endregion
+
+namespace Talvilia.Frameword
+{
+    public enum WordDirection
+    {
+        Horizontal,
+        Vertical
+    };
+}
