@@ -43,6 +43,7 @@ namespace Talvilia.Frameword
             // The InitializeComponent() call is required for Windows Forms designer support.
             //
             InitializeComponent();
+            SetStyle(ControlStyles.Selectable, false);
         }
 
         // -------------------- Style Updater --------------------

@@ -84,7 +84,10 @@ namespace Talvilia.Frameword
 
 		public override void Delete()
 		{
-			EnteredLetterAtCursor = '\0';
+			if (GetLetterAt(Cursor.X, Cursor.Y) != '\0')
+			{
+				EnteredLetterAtCursor = '\0';
+			}
 		}
 
 		// Returns a list of all of the words which were completed based on what was

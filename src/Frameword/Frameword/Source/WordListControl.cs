@@ -44,6 +44,7 @@ namespace Talvilia.Frameword
 		public WordListControl()
 		{
 			InitializeComponent();
+			SetStyle(ControlStyles.Selectable, false);
 			letterCountFormat = letterCountLabel.Text;
 		}
 
@@ -63,6 +64,8 @@ namespace Talvilia.Frameword
 				lbl = new Label();
 				lbl.Margin = new Padding(0);
 				lbl.Padding = new Padding(0);
+				// libgdiplus (Mono) draws no strikeout line at the default 8.25pt
+				lbl.Font = new Font(lbl.Font.FontFamily, 9F);
 				if (completedWords != null 
 					&& completedWords.Exists(
 						delegate(Word completedWord) {
