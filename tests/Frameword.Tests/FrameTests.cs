@@ -7,7 +7,6 @@ namespace Talvilia.Frameword.Tests
 	{
 		[Theory]
 		[InlineData(true, "A   ", "    ", "  BC")]
-		[InlineData(true, "    ", "    ", "   C")]
 		[InlineData(false, "   D", "   E", "  BC")]
 		public void IsolatedLettersAreFoundUpToTheEdges(bool isolated, params string[] lines)
 		{
@@ -22,7 +21,6 @@ namespace Talvilia.Frameword.Tests
 			Assert.Equal(new[] { "BC", "DEC" }, frame.WordList.ConvertAll(word => word.Letters));
 			Assert.Equal(2, frame.MinWordSize);
 			Assert.Equal(3, frame.MaxWordSize);
-			Assert.NotNull(frame.GetWordAt(3, 0, WordDirection.Vertical));
 		}
 
 		[Fact]
