@@ -34,6 +34,8 @@ namespace Talvilia.Frameword
 			set
 			{
 				frameMode = value;
+				saveButtton.Enabled = frameMode == FrameModeType.Editable;
+				gradeButton.Enabled = frameMode == FrameModeType.Playable;
 
 				if (frameMode == FrameModeType.Editable)
 				{

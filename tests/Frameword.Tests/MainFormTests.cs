@@ -18,7 +18,7 @@ namespace Talvilia.Frameword.Tests
 			return (Frame) typeof(MainForm).GetField("frame", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 		}
 
-		// Sends a typed character (KeyPress) or a released key (KeyUp) the way the form's KeyPreview does
+		// Calls a handler as a click, a typed character (KeyPress) or a released key (KeyUp, through the form's KeyPreview) does
 		private static void Press(MainForm form, string handler, EventArgs e)
 		{
 			typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, e });
@@ -81,6 +81,23 @@ namespace Talvilia.Frameword.Tests
 				foreach (WordListControl group in form.Controls.Find("wordsPanel", true)[0].Controls)
 					groups.Add(group.LetterCount);
 				Assert.Equal(new[] { 2, 5 }, groups);
+			}
+		}
+
+		// Save takes the frame as an editable one and Grade as a playable one
+		[Fact]
+		public void SaveIsOfferedWhileEditingAndGradeWhilePlaying()
+		{
+			using (MainForm form = new MainForm())
+			{
+				ToolStripItemCollection buttons = ((ToolStrip) form.Controls.Find("toolStrip1", true)[0]).Items;
+
+				Assert.True(buttons["saveButtton"].Enabled);
+				Assert.False(buttons["gradeButton"].Enabled);
+
+				Press(form, "generatePlayableButton_Click", EventArgs.Empty);
+				Assert.False(buttons["saveButtton"].Enabled);
+				Assert.True(buttons["gradeButton"].Enabled);
 			}
 		}
 
