@@ -33,7 +33,7 @@ namespace Talvilia.Frameword
 			this.gradeButton = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.openButton = new System.Windows.Forms.ToolStripButton();
-			this.saveButtton = new System.Windows.Forms.ToolStripButton();
+			this.saveButton = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 			this.generateEditableButton = new System.Windows.Forms.ToolStripButton();
 			this.frameBox = new System.Windows.Forms.GroupBox();
@@ -59,7 +59,7 @@ namespace Talvilia.Frameword
             this.gradeButton,
             this.toolStripSeparator1,
             this.openButton,
-            this.saveButtton,
+            this.saveButton,
             this.toolStripSeparator2,
             this.generateEditableButton});
 			this.toolStrip1.Location = new System.Drawing.Point(0, 0);
@@ -102,14 +102,14 @@ namespace Talvilia.Frameword
 			this.openButton.Text = "Open";
 			this.openButton.Click += new System.EventHandler(this.openButton_Click);
 			// 
-			// saveButtton
+			// saveButton
 			// 
-			this.saveButtton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-			this.saveButtton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.saveButtton.Name = "saveButtton";
-			this.saveButtton.Size = new System.Drawing.Size(35, 22);
-			this.saveButtton.Text = "Save";
-			this.saveButtton.Click += new System.EventHandler(this.saveButtton_Click);
+			this.saveButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+			this.saveButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.saveButton.Name = "saveButton";
+			this.saveButton.Size = new System.Drawing.Size(35, 22);
+			this.saveButton.Text = "Save";
+			this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
 			// 
 			// toolStripSeparator2
 			// 
@@ -234,7 +234,7 @@ namespace Talvilia.Frameword
 
 		}
 		private System.Windows.Forms.ToolStrip toolStrip1;
-		private System.Windows.Forms.ToolStripButton saveButtton;
+		private System.Windows.Forms.ToolStripButton saveButton;
 		private System.Windows.Forms.ToolStripButton openButton;
 		private System.Windows.Forms.GroupBox frameBox;
 		private System.Windows.Forms.GroupBox wordsBox;

@@ -34,7 +34,7 @@ namespace Talvilia.Frameword
 			set
 			{
 				frameMode = value;
-				saveButtton.Enabled = frameMode == FrameModeType.Editable;
+				saveButton.Enabled = frameMode == FrameModeType.Editable;
 				gradeButton.Enabled = frameMode == FrameModeType.Playable;
 
 				if (frameMode == FrameModeType.Editable)
@@ -127,7 +127,7 @@ namespace Talvilia.Frameword
 			}
 		}
 
-		void saveButtton_Click(object sender, EventArgs e)
+		void saveButton_Click(object sender, EventArgs e)
 		{	
 			if (frame.HasIsolatedLetter)
 			{

@@ -92,11 +92,11 @@ namespace Talvilia.Frameword.Tests
 			{
 				ToolStripItemCollection buttons = ((ToolStrip) form.Controls.Find("toolStrip1", true)[0]).Items;
 
-				Assert.True(buttons["saveButtton"].Enabled);
+				Assert.True(buttons["saveButton"].Enabled);
 				Assert.False(buttons["gradeButton"].Enabled);
 
 				Press(form, "generatePlayableButton_Click", EventArgs.Empty);
-				Assert.False(buttons["saveButtton"].Enabled);
+				Assert.False(buttons["saveButton"].Enabled);
 				Assert.True(buttons["gradeButton"].Enabled);
 			}
 		}
