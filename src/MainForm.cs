@@ -96,13 +96,13 @@ namespace Talvilia.Frameword
 
 				if (words.Count > 0)
 				{
-					WordListControl wordsLabel = new WordListControl();
+					WordListControl wordListControl = new WordListControl();
 
-					wordsLabel.LetterCount = wordSize;
-					wordsLabel.Words = words;
-					wordsLabel.CompletedWords = completedWords;
+					wordListControl.LetterCount = wordSize;
+					wordListControl.Words = words;
+					wordListControl.CompletedWords = completedWords;
 
-					wordsPanel.Controls.Add(wordsLabel);
+					wordsPanel.Controls.Add(wordListControl);
 				}
 			}
 		}
