@@ -242,8 +242,7 @@ namespace Talvilia.Frameword
 
         private bool DoesWordFit(Frame frame, Word word, Point intersectionPoint)
         {
-            Point start = word.StartPoint;
-            Point point = new Point(start.X, word.StartPoint.Y);
+            Point point = word.StartPoint;
 
             for (int i = 0; i < word.Letters.Length; ++i)
             {
